@@ -1,8 +1,3 @@
-using DentistAppointment.CommonUtil;
-using ImageProcessor;
-using ImageProcessor.Imaging;
-using ImageProcessor.Imaging.Filters;
-using ImageProcessor.Imaging.Formats;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Controls;

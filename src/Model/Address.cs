@@ -1,0 +1,7 @@
+namespace DentistAppointment.Model
+{
+    public class Address
+    {
+        public int ID { get; set; }
+    }
+}

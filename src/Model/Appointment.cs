@@ -1,0 +1,7 @@
+namespace DentistAppointment.Model
+{
+    public class Appointment
+    {
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DentistAppointment.Model
+{
+    public class Contact
+    {
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DentistAppointment.Model
+{
+    public class NomenklaturaReservationUniqueNumber
+    {
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DentistAppointment.Model
+{
+    public class Payment
+    {
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DentistAppointment.Model
+{
+    public class Reservation
+    {
+        public int ID { get; set; }
+    }
+}

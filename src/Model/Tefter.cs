@@ -1,0 +1,15 @@
+namespace DentistAppointment.Model
+{
+    using System;
+    public class Tefter
+    {
+        public int ID { get; set; }
+        public int PatientUniqueNumber { get; set; }
+        public DateTime RegisteredDateTime { get; set; }
+        public string ToothFormulaKvadrantFirst { get; set; }
+        public string ToothFormulaKvadrantSecond { get; set; }
+        public string ToothFormulaKvadrantThird { get; set; }
+        public string ToothFormulaKvadrantFourth { get; set; }
+        public string Notes { get; set; }
+    }
+}

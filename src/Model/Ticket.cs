@@ -1,0 +1,7 @@
+namespace DentistAppointment.Model
+{
+    public class Ticket
+    {
+        public int ID { get; set; }
+    }
+}
