@@ -1,3 +1,6 @@
+// The tests share one |DataDirectory| setting, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DentistAppointment.Tests
 {
     using System;
@@ -27,7 +30,6 @@ namespace DentistAppointment.Tests
     /// Gives each test a fresh database file made from the shipped schema, in a folder of its own
     /// that the connection string's |DataDirectory| names.
     /// </summary>
-    [Collection("database")]
     public abstract class DatabaseTest : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "DentistAppointment.Tests", Guid.NewGuid().ToString("N"));
