@@ -377,8 +377,8 @@ namespace DentistAppointment.Concrete
 
         /// <summary>
         /// Inserts each detail under the plan with the same ToothNumber, then advances the plan
-        /// sequence. A detail whose ToothTreatmentPlanUniqueNumber already finds a detail row is
-        /// skipped, and a plan with no matching detail is not saved.
+        /// sequence. A detail whose ID already finds a stored detail row is skipped, and a plan with
+        /// no matching detail is not saved.
         /// </summary>
         public void SavePatientTreatmentPlan(List<ToothTreatmentPlan> toothTreatmentPlan, List<ToothTreatmentPlanDetail> toothTreatmentPlanDetails, int toothTreatmentPlanUniqueNumber)
         {
@@ -387,10 +387,10 @@ namespace DentistAppointment.Concrete
             {
                 foreach (ToothTreatmentPlanDetail plan in toothTreatmentPlanDetails)
                 {
-                    tooth_treatment_plan_detail_id = plan.ToothTreatmentPlanUniqueNumber;
-                    // Find looks up by primary key, and here the key value comes from
-                    // ToothTreatmentPlanUniqueNumber.
-                    if (context.ToothTreatmentPlanDetails.Find(tooth_treatment_plan_detail_id) == null && plan.ToothNumber == zub.ToothNumber)
+                    tooth_treatment_plan_detail_id = plan.ID;
+                    // Find looks up by primary key, the detail's own ID. ID 0 is a new detail and is
+                    // not looked up, since Find would return a new detail added before it.
+                    if ((tooth_treatment_plan_detail_id == 0 || context.ToothTreatmentPlanDetails.Find(tooth_treatment_plan_detail_id) == null) && plan.ToothNumber == zub.ToothNumber)
                     {
                         plan.ToothTreatmentPlan = zub;
                         context.ToothTreatmentPlanDetails.Add(plan);
