@@ -412,9 +412,10 @@ namespace DentistAppointment.Concrete
 
         /// <summary>
         /// Syncs plans with details tooth by tooth, using ID 0 to mean a row not yet saved. There
-        /// are three cases: both rows exist, so copy the fields; the plan exists but the detail is
-        /// new, so add the detail under the stored plan; both are new, so add both. Each match
-        /// saves at once, so rows saved earlier stay if a later one fails.
+        /// are three cases: the detail exists, so copy its fields and, if the plan is stored, the
+        /// plan's; the plan exists but the detail is new, so add the detail under the stored plan;
+        /// both are new, so add both. Each match saves at once, so rows saved earlier stay if a
+        /// later one fails.
         /// </summary>
         public void UpdatePatientTreatmentPlan(List<ToothTreatmentPlan> toothTreatmentPlan, List<ToothTreatmentPlanDetail> toothTreatmentPlanDetails, int toothTreatmentPlanUniqueNumber)
         {
@@ -426,16 +427,19 @@ namespace DentistAppointment.Concrete
                 {
                     toothTreatmentPlanID = ttp.ID;
                     toothTreatmentPlanDetailID = ttpd.ID;
-                    // A zero or unknown ID makes Find return null. ttp_ can be null in the first
-                    // branch if the plan ID does not exist, and the field copy then throws.
+                    // A zero or unknown ID makes Find return null. In the first branch a plan that
+                    // is not found is left alone, and only the stored detail's fields are copied.
                     ToothTreatmentPlan ttp_ = context.ToothTreatmentPlans.Find(toothTreatmentPlanID);
                     ToothTreatmentPlanDetail ttpd_ = context.ToothTreatmentPlanDetails.Find(toothTreatmentPlanDetailID);
                     if (ttpd_ != null && (toothTreatmentPlanDetailID != 0) && ttpd.ToothNumber == ttp.ToothNumber)
                     {
-                        ttp_.Complaint = ttp.Complaint;
-                        ttp_.Expectation = ttp.Expectation;
-                        ttp_.Notes = ttp.Notes;
-                        context.Entry(ttp_).State = EntityState.Modified;
+                        if (ttp_ != null)
+                        {
+                            ttp_.Complaint = ttp.Complaint;
+                            ttp_.Expectation = ttp.Expectation;
+                            ttp_.Notes = ttp.Notes;
+                            context.Entry(ttp_).State = EntityState.Modified;
+                        }
 
                         // Only these fields of the detail are copied. The tooth number and the
                         // plan link keep their stored values.
