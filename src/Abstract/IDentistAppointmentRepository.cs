@@ -32,7 +32,7 @@ namespace DentistAppointment.Abstract
         IEnumerable<NomenklaturaDentalManipulation> NomenklaturaDentalManipulations { get; }
         IEnumerable<NomenklaturaDentalManipulationUniqueNumber> NomenklaturaDentalManipulationUniqueNumbers { get; }
         void SavePatientRegistration(Patient patient, Address address, Contact contact);
-        void DeleteNomenklaturaPatientUniqueNumber(int entity);
+        void DeleteNomenklaturaPatientUniqueNumber(int patientUniqueNumber);
         void SavePatientRegistrationEdit(Patient patient, Address address, Contact contact, List<IntraOralPicture> intraOralPictures);
         void SavePatientRegistrationEdit(Patient patient, Address address, Contact contact, List<IntraOralPicture> intraOralPictures, List<PatientToothStatus> patientToothStatuses, List<Tefter> tefters);
         void SavePatientRegistrationDelete(int patientUniqueNumber);
@@ -42,13 +42,13 @@ namespace DentistAppointment.Abstract
         void DeletePatientTreatmentPlan(List<ToothTreatmentPlan> toothTreatmentPlan, int toothTreatmentPlanUniqueNumber);
         void SaveTefter(List<Tefter> tefter, int tefterPoseshtenieUniqueNumber);
         void SaveTefterWithoutPoseshtenieUniqueNumber(List<Tefter> tefter);
-        void DeleteNomenklaturaTefterPoseshtenieUniqueNumber(int entity);
+        void DeleteNomenklaturaTefterPoseshtenieUniqueNumber(int tefterPoseshtenieUniqueNumber);
         void UpdatePatientTefterPoseshtenie(List<Tefter> tefter, int toothTreatmentPlanUniqueNumber, List<int> deletedPoseshtenieDatabaseRowID);
         void DeletePatientTefterPoseshtenie(List<int> deletedPoseshtenieDatabaseRowID);
         void SaveDentalManipulationDone(DentalManipulationDone dentalManipulationDone);
         void SetNomenklaturaIntraOralPictureUniqueNumber(int intraOralPictureUniqueNumber);
         void SaveToothTreatmentPlanRegistration(ToothTreatmentPlan toothTreatmentPlan, ToothTreatmentPlanDetail toothTreatmentPlanDetail);
-        void DeleteNomenklaturaToothTreatmentPlanUniqueNumber(int entity);
+        void DeleteNomenklaturaToothTreatmentPlanUniqueNumber(int toothTreatmentPlanUniqueNumber);
         void SaveIntraOralPicture(List<IntraOralPicture> intraOralPictures);
         void UpdateIntraOralPicture(List<IntraOralPicture> intraOralPictures);
         void DeleteIntraOralPicture(List<int> deletedIntraOralPictureDatabaseRowID);

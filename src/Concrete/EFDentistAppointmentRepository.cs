@@ -257,18 +257,18 @@ namespace DentistAppointment.Concrete
         /// Removes every sequence row equal to the given value. A value with no matching row
         /// deletes nothing and does not throw.
         /// </summary>
-        public void DeleteNomenklaturaPatientUniqueNumber(int entity)
+        public void DeleteNomenklaturaPatientUniqueNumber(int patientUniqueNumber)
         {
             string executable = "delete from NomenklaturaPatientUniqueNumbers" +
                                 " where PatientUniqueNumber = {0}";
             // {0} is sent as a command parameter, not spliced into the SQL text.
-            context.Database.ExecuteSqlCommand(executable, entity);
+            context.Database.ExecuteSqlCommand(executable, patientUniqueNumber);
         }
 
-        private void InsertNomenklaturaPatientUniqueNumber(int entity)
+        private void InsertNomenklaturaPatientUniqueNumber(int patientUniqueNumber)
         {
             string executable = "insert into NomenklaturaPatientUniqueNumbers (PatientUniqueNumber) values ({0})";
-            context.Database.ExecuteSqlCommand(executable, entity);
+            context.Database.ExecuteSqlCommand(executable, patientUniqueNumber);
         }
 
         /// <summary>
@@ -382,23 +382,23 @@ namespace DentistAppointment.Concrete
         /// </summary>
         public void SavePatientTreatmentPlan(List<ToothTreatmentPlan> toothTreatmentPlan, List<ToothTreatmentPlanDetail> toothTreatmentPlanDetails, int toothTreatmentPlanUniqueNumber)
         {
-            int tooth_treatment_plan_detail_id;
-            foreach (ToothTreatmentPlan zub in toothTreatmentPlan)
+            int toothTreatmentPlanDetailID;
+            foreach (ToothTreatmentPlan plan in toothTreatmentPlan)
             {
-                foreach (ToothTreatmentPlanDetail plan in toothTreatmentPlanDetails)
+                foreach (ToothTreatmentPlanDetail detail in toothTreatmentPlanDetails)
                 {
-                    tooth_treatment_plan_detail_id = plan.ID;
+                    toothTreatmentPlanDetailID = detail.ID;
                     // Find looks up by primary key, the detail's own ID. ID 0 is a new detail and is
                     // not looked up, since Find would return a new detail added before it.
-                    if ((tooth_treatment_plan_detail_id == 0 || context.ToothTreatmentPlanDetails.Find(tooth_treatment_plan_detail_id) == null) && plan.ToothNumber == zub.ToothNumber)
+                    if ((toothTreatmentPlanDetailID == 0 || context.ToothTreatmentPlanDetails.Find(toothTreatmentPlanDetailID) == null) && detail.ToothNumber == plan.ToothNumber)
                     {
-                        plan.ToothTreatmentPlan = zub;
-                        context.ToothTreatmentPlanDetails.Add(plan);
-                        context.Entry(plan).State = EntityState.Added;
+                        detail.ToothTreatmentPlan = plan;
+                        context.ToothTreatmentPlanDetails.Add(detail);
+                        context.Entry(detail).State = EntityState.Added;
                         // A plan with several matching details is added again for each one. Adding
                         // an already-added entity has no extra effect.
-                        context.ToothTreatmentPlans.Add(zub);
-                        context.Entry(zub).State = EntityState.Added;
+                        context.ToothTreatmentPlans.Add(plan);
+                        context.Entry(plan).State = EntityState.Added;
                     }
                 }
             }
@@ -429,42 +429,42 @@ namespace DentistAppointment.Concrete
                     toothTreatmentPlanDetailID = ttpd.ID;
                     // A zero or unknown ID makes Find return null. In the first branch a plan that
                     // is not found is left alone, and only the stored detail's fields are copied.
-                    ToothTreatmentPlan ttp_ = context.ToothTreatmentPlans.Find(toothTreatmentPlanID);
-                    ToothTreatmentPlanDetail ttpd_ = context.ToothTreatmentPlanDetails.Find(toothTreatmentPlanDetailID);
-                    if (ttpd_ != null && (toothTreatmentPlanDetailID != 0) && ttpd.ToothNumber == ttp.ToothNumber)
+                    ToothTreatmentPlan storedPlan = context.ToothTreatmentPlans.Find(toothTreatmentPlanID);
+                    ToothTreatmentPlanDetail storedDetail = context.ToothTreatmentPlanDetails.Find(toothTreatmentPlanDetailID);
+                    if (storedDetail != null && (toothTreatmentPlanDetailID != 0) && ttpd.ToothNumber == ttp.ToothNumber)
                     {
-                        if (ttp_ != null)
+                        if (storedPlan != null)
                         {
-                            ttp_.Complaint = ttp.Complaint;
-                            ttp_.Expectation = ttp.Expectation;
-                            ttp_.Notes = ttp.Notes;
-                            context.Entry(ttp_).State = EntityState.Modified;
+                            storedPlan.Complaint = ttp.Complaint;
+                            storedPlan.Expectation = ttp.Expectation;
+                            storedPlan.Notes = ttp.Notes;
+                            context.Entry(storedPlan).State = EntityState.Modified;
                         }
 
                         // Only these fields of the detail are copied. The tooth number and the
                         // plan link keep their stored values.
-                        ttpd_.Manipulation = ttpd.Manipulation;
-                        ttpd_.Construction = ttpd.Construction;
-                        ttpd_.Preporaka = ttpd.Preporaka;
-                        ttpd_.ReservationDateTime = ttpd.ReservationDateTime;
-                        ttpd_.ToothFormulaKvadrantFirst = ttpd.ToothFormulaKvadrantFirst;
-                        ttpd_.ToothFormulaKvadrantSecond = ttpd.ToothFormulaKvadrantSecond;
-                        ttpd_.ToothFormulaKvadrantThird = ttpd.ToothFormulaKvadrantThird;
-                        ttpd_.ToothFormulaKvadrantFourth = ttpd.ToothFormulaKvadrantFourth;
-                        ttpd_.ToothState = ttpd.ToothState;
-                        context.Entry(ttpd_).State = EntityState.Modified;
+                        storedDetail.Manipulation = ttpd.Manipulation;
+                        storedDetail.Construction = ttpd.Construction;
+                        storedDetail.Preporaka = ttpd.Preporaka;
+                        storedDetail.ReservationDateTime = ttpd.ReservationDateTime;
+                        storedDetail.ToothFormulaKvadrantFirst = ttpd.ToothFormulaKvadrantFirst;
+                        storedDetail.ToothFormulaKvadrantSecond = ttpd.ToothFormulaKvadrantSecond;
+                        storedDetail.ToothFormulaKvadrantThird = ttpd.ToothFormulaKvadrantThird;
+                        storedDetail.ToothFormulaKvadrantFourth = ttpd.ToothFormulaKvadrantFourth;
+                        storedDetail.ToothState = ttpd.ToothState;
+                        context.Entry(storedDetail).State = EntityState.Modified;
                         context.SaveChanges();
                     }
                     else if (toothTreatmentPlanID != 0 && toothTreatmentPlanDetailID == 0 && ttpd.ToothNumber == ttp.ToothNumber)
                     {
-                        ttp_.Complaint = ttp.Complaint;
-                        ttp_.Expectation = ttp.Expectation;
-                        ttp_.Notes = ttp.Notes;
-                        context.Entry(ttp_).State = EntityState.Modified;
+                        storedPlan.Complaint = ttp.Complaint;
+                        storedPlan.Expectation = ttp.Expectation;
+                        storedPlan.Notes = ttp.Notes;
+                        context.Entry(storedPlan).State = EntityState.Modified;
 
                         // The new detail is linked to the tracked plan so EF sets the foreign key,
                         // rather than inserting a second copy of the plan.
-                        ttpd.ToothTreatmentPlan = ttp_;
+                        ttpd.ToothTreatmentPlan = storedPlan;
                         context.ToothTreatmentPlanDetails.Add(ttpd);
                         context.Entry(ttpd).State = EntityState.Added;
                         context.SaveChanges();
@@ -490,17 +490,17 @@ namespace DentistAppointment.Concrete
         /// </summary>
         public void DeletePatientTreatmentPlan(List<ToothTreatmentPlan> toothTreatmentPlan, int toothTreatmentPlanUniqueNumber)
         {
-            int tooth_treatment_plan_detail_id;
-            ToothTreatmentPlan plan_zub;
-            foreach (ToothTreatmentPlan zub in toothTreatmentPlan)
+            int toothTreatmentPlanID;
+            ToothTreatmentPlan storedPlan;
+            foreach (ToothTreatmentPlan plan in toothTreatmentPlan)
             {
-                if (zub.ToothTreatmentPlanUniqueNumber == toothTreatmentPlanUniqueNumber)
+                if (plan.ToothTreatmentPlanUniqueNumber == toothTreatmentPlanUniqueNumber)
                 {
-                    tooth_treatment_plan_detail_id = zub.ID;
-                    plan_zub = context.ToothTreatmentPlans.Find(tooth_treatment_plan_detail_id);
-                    if (plan_zub != null)
+                    toothTreatmentPlanID = plan.ID;
+                    storedPlan = context.ToothTreatmentPlans.Find(toothTreatmentPlanID);
+                    if (storedPlan != null)
                     {
-                        context.Entry(plan_zub).State = EntityState.Deleted;
+                        context.Entry(storedPlan).State = EntityState.Deleted;
                     }
                 }
             }
@@ -538,17 +538,17 @@ namespace DentistAppointment.Concrete
             context.SaveChanges();
         }
 
-        public void DeleteNomenklaturaTefterPoseshtenieUniqueNumber(int entity)
+        public void DeleteNomenklaturaTefterPoseshtenieUniqueNumber(int tefterPoseshtenieUniqueNumber)
         {
             string executable = "delete from NomenklaturaTefterPoseshtenieUniqueNumbers" +
                                 " where TefterPoseshtenieUniqueNumber = {0}";
-            context.Database.ExecuteSqlCommand(executable, entity);
+            context.Database.ExecuteSqlCommand(executable, tefterPoseshtenieUniqueNumber);
         }
 
-        private void InsertNomenklaturaTefterPoseshtenieUniqueNumber(int entity)
+        private void InsertNomenklaturaTefterPoseshtenieUniqueNumber(int tefterPoseshtenieUniqueNumber)
         {
             string executable = "insert into NomenklaturaTefterPoseshtenieUniqueNumbers (TefterPoseshtenieUniqueNumber) values ({0})";
-            context.Database.ExecuteSqlCommand(executable, entity);
+            context.Database.ExecuteSqlCommand(executable, tefterPoseshtenieUniqueNumber);
         }
 
         /// <summary>
@@ -694,17 +694,17 @@ namespace DentistAppointment.Concrete
             context.SaveChanges();
         }
 
-        public void DeleteNomenklaturaToothTreatmentPlanUniqueNumber(int entity)
+        public void DeleteNomenklaturaToothTreatmentPlanUniqueNumber(int toothTreatmentPlanUniqueNumber)
         {
             string executable = "delete from NomenklaturaToothTreatmentPlanUniqueNumbers" +
                                 " where ToothTreatmentPlanUniqueNumber = {0}";
-            context.Database.ExecuteSqlCommand(executable, entity);
+            context.Database.ExecuteSqlCommand(executable, toothTreatmentPlanUniqueNumber);
         }
 
-        private void InsertNomenklaturaToothTreatmentPlanUniqueNumber(int entity)
+        private void InsertNomenklaturaToothTreatmentPlanUniqueNumber(int toothTreatmentPlanUniqueNumber)
         {
             string executable = "insert into NomenklaturaToothTreatmentPlanUniqueNumbers (ToothTreatmentPlanUniqueNumber) values ({0})";
-            context.Database.ExecuteSqlCommand(executable, entity);
+            context.Database.ExecuteSqlCommand(executable, toothTreatmentPlanUniqueNumber);
         }
 
         public void SaveIntraOralPicture(List<IntraOralPicture> intraOralPictures)
