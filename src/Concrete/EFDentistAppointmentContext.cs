@@ -7,7 +7,7 @@ namespace DentistAppointment.Concrete
     /// Points EF at the SQLiteConfiguration class for provider setup, so this context does not rely
     /// on provider settings in the app config file.
     /// </summary>
-    [System.Data.Entity.DbConfigurationType(typeof(SQLiteConfiguration))]
+    [DbConfigurationType(typeof(SQLiteConfiguration))]
     public class EFDentistAppointmentContext : DbContext
     {
         static EFDentistAppointmentContext()

@@ -68,9 +68,8 @@ namespace DentistAppointment.View {
         /// Returns null if the converter result is not a Cursor.
         /// </summary>
         public static Cursor LoadCursorFromResource(string resourceName) {
-            var cursorConverter = new System.Windows.Input.CursorConverter();
-            var cursor = cursorConverter.ConvertFrom(resourceName) as System.Windows.Input.Cursor;
-            return cursor;
+            var cursorConverter = new CursorConverter();
+            return cursorConverter.ConvertFrom(resourceName) as Cursor;
         }
         /// <summary>
         /// нажали на мышку - записываем координаты
