@@ -40,13 +40,13 @@ namespace DentistAppointment.Concrete
 
             // The appointment and intraoral-picture counters also start at 1 because no
             // appointments or pictures are seeded.
-            NomenklaturaAppointmentUniqueNumber nauun10 = new NomenklaturaAppointmentUniqueNumber();
-            nauun10.AppointmentUniqueNumber = 1;
-            context.NomenklaturaAppointmentUniqueNumbers.Add(nauun10);
+            NomenklaturaAppointmentUniqueNumber naun1 = new NomenklaturaAppointmentUniqueNumber();
+            naun1.AppointmentUniqueNumber = 1;
+            context.NomenklaturaAppointmentUniqueNumbers.Add(naun1);
 
-            NomenklaturaIntraOralPictureUniqueNumber niopun10 = new NomenklaturaIntraOralPictureUniqueNumber();
-            niopun10.IntraOralPictureUniqueNumber = 1;
-            context.NomenklaturaIntraOralPictureUniqueNumbers.Add(niopun10);
+            NomenklaturaIntraOralPictureUniqueNumber niopun1 = new NomenklaturaIntraOralPictureUniqueNumber();
+            niopun1.IntraOralPictureUniqueNumber = 1;
+            context.NomenklaturaIntraOralPictureUniqueNumbers.Add(niopun1);
 
             // Each entry has the form "code description". The parsing loop below depends on that
             // form, so a new entry must keep a code, then one space, then its text.
